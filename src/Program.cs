@@ -35,6 +35,7 @@ namespace EF_DAL_Repositorio
             };
 
             repositorio.Adicionar(empresa);
+            dbContext.SaveChanges();
 
             Console.WriteLine(empresa.Nome);
 
