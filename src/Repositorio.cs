@@ -43,14 +43,14 @@ namespace EF_DAL_Repositorio
             // Attach makes the entity tracked so the state set below applies to it.
             _DbSet.Attach(entity);
 
-            entry.State = System.Data.Entity.EntityState.Modified;
+            entry.State = EntityState.Modified;
         }
 
         public void Deletar(T entity)
         {
             var entry = Contexto.Entry(entity);
             _DbSet.Attach(entity);
-            entry.State = System.Data.Entity.EntityState.Deleted;
+            entry.State = EntityState.Deleted;
         }
 
         public void Deletar(int id)
