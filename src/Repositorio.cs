@@ -55,13 +55,13 @@ namespace EF_DAL_Repositorio
 
         public void Deletar(int id)
         {
-            var entry = GetPorId(id);
+            var entity = GetPorId(id);
             // An unknown id is a no-op rather than an error.
-            if(entry == null)
+            if(entity == null)
             {
                 return;
             }
-            Deletar(entry);
+            Deletar(entity);
         }
 
     }
